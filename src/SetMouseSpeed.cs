@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no members; attaching it to an object adds no behaviour.
+/// </summary>
+public class SetMouseSpeed : MonoBehaviour {
+
+}
