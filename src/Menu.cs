@@ -508,8 +508,8 @@ public class Menu : MonoBehaviour
 		if (jp.Y < jp.W)
 			jp.Y = jp.W;
 
-		// This is true when Y is below W.
-		if ((Screen.height - jp.Y) > (Screen.height - jp.W))
+		// Y stays at most Screen.height - W, so the ring does not reach off the top.
+		if (jp.Y > (Screen.height - jp.W))
 			jp.Y = Screen.height - jp.W;
 
 		stickColor.a = jp.A;

@@ -140,6 +140,18 @@ public class MenuTests : Play
 		Assert.False(Wait(1.1f));
 	}
 
+	[Fact]
+	public void MenuSettingsKeepTheStickBelowTheTopWhenItGrows()
+	{
+		Load("Menu");
+		var jp = new JoystickPosition();
+		Click(0.5f, 0.55f);
+		Click(0.3f, 0.23f);
+		Click(0.699f, 0.55f);
+		Click(0.699f, 0.23f);
+		Assert.Equal(Screen.height - jp.W, jp.Y, 3);
+	}
+
 	[Theory]
 	[InlineData("Boot_Level", "level_Two", "lvlTwo")]
 	[InlineData("End_Level", "level_End", "end")]
