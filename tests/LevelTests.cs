@@ -152,11 +152,9 @@ public class LevelTests : Play
 	[InlineData(0.5f, 0.5f, 40)]
 	public void JoystickLoadFallsBackToStandardWhenNothingWasStored(float stored, float a, float w)
 	{
+		PlayerPrefs.SetFloat("w", 40);
 		if (stored > 0)
-		{
 			PlayerPrefs.SetFloat("a", stored);
-			PlayerPrefs.SetFloat("w", 40);
-		}
 		var jp = new JoystickPosition();
 		jp.Load();
 		Assert.Equal(a, jp.A);
