@@ -8,7 +8,7 @@ using UnityEngine;
 /// </summary>
 public static class Program
 {
-	public const float FrameLength = 1f / 30;
+	private const float FrameLength = 1f / 30;
 
 	public static void Main(string[] args)
 	{
@@ -51,6 +51,15 @@ public static class Program
 		return true;
 	}
 
+	/// <summary>Frames of FrameLength for that long; false once the game has quit.</summary>
+	public static bool Wait(float seconds)
+	{
+		for (int i = 0; i < (int)Math.Round(seconds / FrameLength); i++)
+			if (!Frame())
+				return false;
+		return true;
+	}
+
 	private static void Load(string scene)
 	{
 		Console.WriteLine(Scenes.Build(scene) ? "scene " + scene : "scene " + scene + " (empty: no such scene)");
@@ -84,9 +93,8 @@ public static class Program
 			target.SendMessage(words[0] == "enter" ? "OnTriggerEnter" : "OnTriggerExit");
 			return null;
 		case "wait" when float.TryParse(name, out var seconds):
-			for (int i = 0; i < (int)Math.Round(seconds / FrameLength); i++)
-				if (!Frame())
-					Environment.Exit(0);
+			if (!Wait(seconds))
+				Environment.Exit(0);
 			return null;
 		}
 		return "unknown command " + string.Join(" ", words);

@@ -38,14 +38,7 @@ public abstract class Play : IDisposable
 		Program.Frame();
 	}
 
-	/// <summary>Frames of the start's length; false once the game has quit.</summary>
-	protected static bool Wait(float seconds)
-	{
-		for (int i = 0; i < Math.Round(seconds / Program.FrameLength); i++)
-			if (!Program.Frame())
-				return false;
-		return true;
-	}
+	protected static bool Wait(float seconds) => Program.Wait(seconds);
 
 	/// <summary>A click at fractions of the screen's width and height, in the next frame.</summary>
 	protected static void Click(float x, float y)
