@@ -54,4 +54,11 @@ public class MENUAD : MonoBehaviour
 			}
 		}
 	}
+
+	void OnDestroy ()
+	{
+		if (interstitial != null) {
+			interstitial.Destroy ();
+		}
+	}
 }

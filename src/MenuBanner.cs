@@ -53,5 +53,10 @@ public class MenuBanner : MonoBehaviour
 		}
 	}
 
+	// The native banner outlives the scene, so it goes with this MenuBanner.
+	void OnDestroy ()
+	{
+		bannerView.Destroy ();
+	}
 	
 }

@@ -185,6 +185,10 @@ public class MenuTests : Play
 		Find<MenuBanner>("menuBanner").ShowMe = false;
 		Program.Frame();
 		Assert.Equal(hidden + 1, Count("banner hidden"));
+
+		var destroyed = Count("banner destroyed");
+		Load("Start_Level");
+		Assert.Equal(destroyed + 1, Count("banner destroyed"));
 	}
 
 	[Fact]

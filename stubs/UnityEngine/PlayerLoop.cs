@@ -50,9 +50,11 @@ namespace UnityEngine
             return name;
         }
 
-        /// <summary>Drops all objects before a new scene is built.</summary>
+        /// <summary>Drops all objects before a new scene is built, calling OnDestroy on each behaviour that started.</summary>
         public static void Clear()
         {
+            foreach (var behaviour in objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(b => b.started).ToList())
+                Call(behaviour, "OnDestroy");
             objects.Clear();
             level = null;
             QuitCalled = false;

@@ -26,5 +26,10 @@ namespace GoogleMobileAds.Api
         {
             client.HideBannerView();
         }
+
+        public void Destroy()
+        {
+            client.DestroyBannerView();
+        }
     }
 }

@@ -26,5 +26,10 @@ namespace GoogleMobileAds.Api
         {
             client.ShowInterstitial();
         }
+
+        public void Destroy()
+        {
+            client.DestroyInterstitial();
+        }
     }
 }

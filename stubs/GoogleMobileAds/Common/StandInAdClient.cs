@@ -52,6 +52,7 @@ namespace GoogleMobileAds.Common
         public void DestroyBannerView()
         {
             loaded = false;
+            Console.WriteLine("banner destroyed " + adUnitId);
         }
 
         public void DestroyInterstitial()
