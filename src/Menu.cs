@@ -479,11 +479,11 @@ public class Menu : MonoBehaviour
 
 		// The background ring is twice the stick size and centered on the same point; the right
 		// side mirrors X from the screen edge.
-		float max = jp.W * 2;
+		float controlSize = jp.W * 2;
 		// Example: W 100, X 150, Y 200 gives the back rect at (50, 100) with size 200.
-		backL.pixelInset = new Rect((jp.X - max*0.5f), (jp.Y - max * 0.5f), max, max);
+		backL.pixelInset = new Rect((jp.X - controlSize*0.5f), (jp.Y - controlSize * 0.5f), controlSize, controlSize);
 		leftStick.pixelInset = new Rect((jp.X - jp.W * 0.5f), (jp.Y - jp.W * 0.5f), jp.W, jp.W);
-		backR.pixelInset = new Rect((Screen.width - (jp.X+max*0.5f)), (jp.Y - max * 0.5f), max, max);
+		backR.pixelInset = new Rect((Screen.width - (jp.X+controlSize*0.5f)), (jp.Y - controlSize * 0.5f), controlSize, controlSize);
 		rightStick.pixelInset = new Rect((Screen.width - (jp.X + jp.W * 0.5f)), (jp.Y - jp.W * 0.5f), jp.W, jp.W);
 
 		GUI.Label(new Rect(Screen.width * 0.3f, Screen.height * 0.1f, Screen.width * 0.4f, Screen.height * 0.1f),"Size");

@@ -35,14 +35,14 @@ void Awake (){
 
 	// The outer ring is twice the stick width, so with W = 100 the ring is 200 px and the stick
 	// 100 px, both centred on (X, Y).
-	float shrink = jp.W * 2;
+	float controlSize = jp.W * 2;
 
-	backL.pixelInset = new Rect(jp.X - shrink * 0.5f, jp.Y - shrink * 0.5f, shrink, shrink);
+	backL.pixelInset = new Rect(jp.X - controlSize * 0.5f, jp.Y - controlSize * 0.5f, controlSize, controlSize);
 	leftStick.pixelInset = new Rect(jp.X - jp.W * 0.5f, jp.Y - jp.W * 0.5f, jp.W, jp.W);
 
 	// The right pair mirrors the left across the screen: the centre sits X pixels in from the
 	// right edge.
-	backR.pixelInset = new Rect(Screen.width - (jp.X + shrink*0.5f), jp.Y - shrink * 0.5f, shrink, shrink);
+	backR.pixelInset = new Rect(Screen.width - (jp.X + controlSize*0.5f), jp.Y - controlSize * 0.5f, controlSize, controlSize);
 	rightStick.pixelInset = new Rect(Screen.width - (jp.X + jp.W*0.5f), jp.Y - jp.W * 0.5f, jp.W, jp.W);
 
 	//set terrain
