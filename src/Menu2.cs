@@ -493,19 +493,19 @@ public class Menu2 : MonoBehaviour
 		backL.color = stickColor;
 		backR.color = stickColor;
 		
-		string b;
+		string grassLabel;
 		
 		if (jp.EnableGrass == 0.0f) {
-				b = "Grass Disabled";
+				grassLabel = "Grass Disabled";
 		} else {
-				b = "Grass Enabled";
+				grassLabel = "Grass Enabled";
 		}
 		
 		// Applied every frame, so the terrain shows the change as soon as it is toggled.
 		myTerrain.detailObjectDensity = jp.EnableGrass;
 		
 		if (controlSetting == false) {
-			if (GUI.Button (new Rect (Screen.width * 0.3f, Screen.height * 0.32f, Screen.width * 0.4f, Screen.height * 0.1f), b)) {
+			if (GUI.Button (new Rect (Screen.width * 0.3f, Screen.height * 0.32f, Screen.width * 0.4f, Screen.height * 0.1f), grassLabel)) {
 				if (jp.EnableGrass == 0.0f) {
 					// Grass is either off (0) or at the fixed density 0.22, and no other value is
 					// offered.
