@@ -15,9 +15,9 @@ public class Boot_RandomDestroy : MonoBehaviour {
 	{
 		// Range(0,3) with ints returns 0, 1 or 2, so a is destroyed with chance 1/3 and b with
 		// 2/3.
-		int once = UnityEngine.Random.Range(0,3);
+		int roll = UnityEngine.Random.Range(0,3);
 					
-		if (once == 1)
+		if (roll == 1)
 			Destroy(a);
 		else
 			Destroy(b);
